@@ -122,9 +122,9 @@ namespace machetaETR.validare
 
         public static bool codeEICY(string eicYCode)
         {
-            string pattern = @"[0-9][0-9][Y].+";
-            // The pattern is unanchored but needs at least one character after the type letter;
-            // the Y must still be the third character within a 16-character code.
+            string pattern = @"^[0-9][0-9][Y].+";
+            // The pattern is anchored at the start and needs at least one character after the type
+            // letter, so the Y must be the third character within a 16-character code.
             if (eicYCode.Length == 16 && Regex.IsMatch(eicYCode, pattern))
                 return true;
             return false;
@@ -132,7 +132,7 @@ namespace machetaETR.validare
 
         public static bool codeEICX(string eicXCode)
         {
-            string pattern = @"[0-9][0-9][X].+";
+            string pattern = @"^[0-9][0-9][X].+";
             if (eicXCode.Length == 16 && Regex.IsMatch(eicXCode, pattern))
                 return true;
             return false;
@@ -196,10 +196,9 @@ namespace machetaETR.validare
             
             }
 
-            // x + 1 makes this range B02 to B18, not B01 to B17.
             for (int x = 1; x <= 17; x++)
             {
-                lnull = "B" + (x + 1).ToString("00");
+                lnull = "B" + (x).ToString("00");
 
                 LISTA.Add(lnull);
 
