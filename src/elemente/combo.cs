@@ -12,15 +12,13 @@ namespace machetaETR.elemente
         /// </summary>
         public combo(List<string> OPTIUNI)
         { 
-            DataGridViewComboBoxCell listaRun = new DataGridViewComboBoxCell();
-
             AutoComplete = true;
             Sorted = false;
             Style.BackColor = Color.White;
 
-            foreach (string run in OPTIUNI)
+            foreach (string optiune in OPTIUNI)
             {
-                Items.Add(run);
+                Items.Add(optiune);
             }
             Value = Items[0];
         }
