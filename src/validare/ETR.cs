@@ -3,9 +3,6 @@ using System.Linq;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
-using machetaETR.elemente;
-using static machetaETR.elemente.combo;
-using System.Windows.Forms;
 
 namespace machetaETR.validare
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using machetaETR.elemente;
-using static machetaETR.elemente.combo;
 
 namespace machetaETR.validare
 {
