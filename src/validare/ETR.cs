@@ -56,13 +56,13 @@ namespace machetaETR.validare
         {
             List<string> LISTA = new List<string>();
 
-            string lnull = string.Empty;
+            string cod;
             // Builds A01 to A67; "00" pads to two digits, so x = 8 gives "A09".
             for (int x = 0; x < 67; x++)
             {
-                lnull = "A" + (x + 1).ToString("00");
+                cod = "A" + (x + 1).ToString("00");
 
-                LISTA.Add(lnull);
+                LISTA.Add(cod);
 
             }
 
@@ -74,13 +74,13 @@ namespace machetaETR.validare
         {
             List<string> LISTA = new List<string>();
 
-            string lnull = string.Empty;
+            string cod;
             // Builds A01 to A90.
             for (int x = 0; x < 90; x++)
             {
-                lnull = "A" + (x + 1).ToString("00");
+                cod = "A" + (x + 1).ToString("00");
 
-                LISTA.Add(lnull);
+                LISTA.Add(cod);
 
             }
 
@@ -88,12 +88,12 @@ namespace machetaETR.validare
 
         }
 
-        public static bool tb_tipCurba(string tb_tipDocument)
+        public static bool tb_tipCurba(string tipCurba)
         {
             string pattern = @"[A][0][1-5]";
             // The regex is unanchored, so the length check of 3 is what limits the match to
             // exactly A01 to A05.
-            if (tb_tipDocument.Count() == 3 && Regex.IsMatch(tb_tipDocument, pattern))
+            if (tipCurba.Count() == 3 && Regex.IsMatch(tipCurba, pattern))
             {
                 return true;
             }
@@ -166,38 +166,38 @@ namespace machetaETR.validare
         public static bool reasonCode(string reasonC)
         {
             List<string> LISTA = new List<string>();
-            string lnull = string.Empty;
+            string cod;
             // Reason codes are A01 to A10, A20 to A30 and A41 to A99, so A11 to A19 and A31 to A40
             // are rejected.
             for (int x = 1; x <= 10; x++)
             {
-                lnull = "A" + (x).ToString("00");
+                cod = "A" + x.ToString("00");
 
-                LISTA.Add(lnull);
+                LISTA.Add(cod);
 
             }
 
             for (int x = 20; x <= 30; x++)
             {
-                lnull = "A" + (x).ToString("00");
+                cod = "A" + x.ToString("00");
 
-                LISTA.Add(lnull);
+                LISTA.Add(cod);
 
             }
 
             for (int x = 41; x <= 99; x++)
             {
-                lnull = "A" + (x).ToString("00");
+                cod = "A" + x.ToString("00");
 
-                LISTA.Add(lnull);
+                LISTA.Add(cod);
             
             }
 
             for (int x = 1; x <= 17; x++)
             {
-                lnull = "B" + (x).ToString("00");
+                cod = "B" + x.ToString("00");
 
-                LISTA.Add(lnull);
+                LISTA.Add(cod);
 
             }
             return LISTA.Contains(reasonC);
